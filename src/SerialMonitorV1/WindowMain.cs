@@ -441,6 +441,8 @@ namespace SerialMonitorV1
 			this.richTextBox_RxData.Text = "";
 			this.panel4.AutoSize = true;
 			this.panel4.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+			// Mono leaves the Top|Right anchored children out of the AutoSize height.
+			this.panel4.MinimumSize = new Size(0, 29);
 			this.panel4.Controls.Add(this.comboBox_PortSelect);
 			this.panel4.Controls.Add(this.button_Connect);
 			this.panel4.Dock = DockStyle.Top;
