@@ -11,15 +11,16 @@ using Xunit;
 namespace SerialMonitorV1.Tests
 {
 	/// <summary>
-	/// Starts the program through its own entry point on a UI thread of its own, and reaches the
-	/// window's private controls and events the way a person's clicks and keys do.
+	/// Starts the program as the README does, through the launcher of stubs/ that runs its own
+	/// entry point, on a UI thread of its own; reaches the window's private controls and events the
+	/// way a person's clicks and keys do.
 	/// </summary>
 	internal static class App
 	{
 		public static Thread Start()
 		{
 			Program.windowMain = null;
-			Thread ui = new Thread(() => typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
+			Thread ui = new Thread(SerialLauncher.Launcher.Main);
 			ui.SetApartmentState(ApartmentState.STA);
 			ui.IsBackground = true;
 			ui.Start();
