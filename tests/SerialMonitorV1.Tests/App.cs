@@ -39,10 +39,7 @@ namespace SerialMonitorV1.Tests
 
 		public static void Stop(Thread ui)
 		{
-			if (ui.IsAlive)
-			{
-				App.Do(() => Program.windowMain.Close());
-			}
+			App.Do(() => Program.windowMain.Close());
 			Assert.True(ui.Join(10000), "the program did not end");
 		}
 
@@ -64,10 +61,11 @@ namespace SerialMonitorV1.Tests
 			control.GetType().GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance, null, new Type[] { e.GetType() }, null).Invoke(control, new object[] { e });
 		}
 
-		public static KeyEventArgs Key(string textBox, Keys key)
+		// A key pressed in the box where lines are typed.
+		public static KeyEventArgs Key(Keys key)
 		{
 			KeyEventArgs e = new KeyEventArgs(key);
-			App.Fire(App.Get<TextBox>(Program.windowMain, textBox), "OnKeyDown", e);
+			App.Fire(App.Get<TextBox>(Program.windowMain, "textBox_TxData"), "OnKeyDown", e);
 			return e;
 		}
 

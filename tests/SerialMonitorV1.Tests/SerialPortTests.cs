@@ -99,7 +99,7 @@ namespace SerialMonitorV1.Tests
 				{
 					TextBox txData = App.Get<TextBox>(Program.windowMain, "textBox_TxData");
 					txData.Text = "lost";
-					App.Key("textBox_TxData", Keys.Return);
+					App.Key(Keys.Return);
 					SerialPortTests.PickVirtualPort();
 					SerialPortTests.ClickConnect();
 				});
@@ -122,7 +122,7 @@ namespace SerialMonitorV1.Tests
 						App.Get<TextBox>(Program.windowMain, "textBox_TxData").Text = "line";
 						if (enter)
 						{
-							App.Key("textBox_TxData", Keys.Return);
+							App.Key(Keys.Return);
 						}
 						else
 						{

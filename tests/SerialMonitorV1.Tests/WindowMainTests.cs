@@ -39,18 +39,18 @@ namespace SerialMonitorV1.Tests
 				foreach (string line in new string[] { "first", "second", "second" })
 				{
 					txData.Text = line;
-					Assert.True(App.Key("textBox_TxData", Keys.Return).SuppressKeyPress);
+					Assert.True(App.Key(Keys.Return).SuppressKeyPress);
 					Assert.Equal("", txData.Text);
 				}
 				// Down goes from the newest to the oldest, then wraps to the blank slot after the newest.
 				string[] down = new string[] { "second", "first", "" };
 				foreach (string expected in down)
 				{
-					Assert.True(App.Key("textBox_TxData", Keys.Down).SuppressKeyPress);
+					Assert.True(App.Key(Keys.Down).SuppressKeyPress);
 					Assert.Equal(expected, txData.Text);
 				}
 				// Up from the blank slot wraps to the oldest.
-				App.Key("textBox_TxData", Keys.Up);
+				App.Key(Keys.Up);
 				Assert.Equal("first", txData.Text);
 			});
 			App.Stop(ui);
