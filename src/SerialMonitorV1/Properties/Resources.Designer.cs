@@ -20,8 +20,7 @@ namespace SerialMonitorV1.Properties
 		{
 			get
 			{
-				bool flag = SerialMonitorV1.Properties.Resources.resourceMan == null;
-				if (flag)
+				if (SerialMonitorV1.Properties.Resources.resourceMan == null)
 				{
 					SerialMonitorV1.Properties.Resources.resourceMan = new ResourceManager("SerialMonitorV1.Properties.Resources", typeof(SerialMonitorV1.Properties.Resources).Assembly);
 				}
