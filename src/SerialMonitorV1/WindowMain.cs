@@ -107,11 +107,11 @@ namespace SerialMonitorV1
 
 		public void sendTxData()
 		{
-			string textHistory = this.textBox_TxData.Text;
+			string txDataString = this.textBox_TxData.Text;
 			// The line ending is added only to the outgoing data; history stores the bare text, so
 			// a recalled line gets whatever ending is current at send time.
-			Program.communicator.sentTxData(textHistory + this.TxEndCharacter);
-			this.textHistory.setTextHistory(textHistory);
+			Program.communicator.sentTxData(txDataString + this.TxEndCharacter);
+			this.textHistory.setTextHistory(txDataString);
 			// Resetting the pointer after storing makes the next Up or Down start from the newest
 			// entry.
 			this.textHistory.resetIndexHistoryPointer();
