@@ -11,7 +11,7 @@ namespace SerialMonitorV1
 			// The window is created before the communicator, so nothing in the WindowMain
 			// constructor may use Program.communicator.
 			Program.windowMain = new WindowMain();
-			// Arguments 200 and 115200 pass to ComPortCommunicator as given.
+			// Waits 200 ms after opening a port; 115200 is the baud rate until one is chosen.
 			Program.communicator = new ComPortCommunicator(200, 115200);
 			Program.communicator.getAvailableComPort();
 			Application.EnableVisualStyles();
